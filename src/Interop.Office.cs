@@ -6,6 +6,40 @@ namespace Office
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport, Guid("000C0351-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _CommandBarButtonEvents
+    {
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall), PreserveSig]
+        void Click([In, MarshalAs(UnmanagedType.Interface)] CommandBarButton Ctrl, [In, Out] ref bool CancelDefault);
+    }
+
+    [ComVisible(false)]
+    public delegate void _CommandBarButtonEvents_ClickEventHandler([In, MarshalAs(UnmanagedType.Interface)] CommandBarButton Ctrl, [In, Out] ref bool CancelDefault);
+
+    [ComEventInterface(typeof(_CommandBarButtonEvents), typeof(_CommandBarButtonEvents_EventProvider))]
+    public interface _CommandBarButtonEvents_Event
+    {
+        void add_Click(_CommandBarButtonEvents_ClickEventHandler handler);
+        void remove_Click(_CommandBarButtonEvents_ClickEventHandler handler);
+    }
+
+    [ComImport, Guid("000C0354-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _CommandBarComboBoxEvents
+    {
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall), PreserveSig]
+        void Change([In, MarshalAs(UnmanagedType.Interface)] CommandBarComboBox Ctrl);
+    }
+
+    [ComVisible(false)]
+    public delegate void _CommandBarComboBoxEvents_ChangeEventHandler([In, MarshalAs(UnmanagedType.Interface)] CommandBarComboBox Ctrl);
+
+    [ComEventInterface(typeof(_CommandBarComboBoxEvents), typeof(_CommandBarComboBoxEvents_EventProvider))]
+    public interface _CommandBarComboBoxEvents_Event
+    {
+        void add_Change(_CommandBarComboBoxEvents_ChangeEventHandler handler);
+        void remove_Change(_CommandBarComboBoxEvents_ChangeEventHandler handler);
+    }
+
     [ComImport, Guid("000C0352-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _CommandBarsEvents
     {
@@ -15,6 +49,13 @@ namespace Office
 
     [ComVisible(false)]
     public delegate void _CommandBarsEvents_OnUpdateEventHandler();
+
+    [ComEventInterface(typeof(_CommandBarsEvents), typeof(_CommandBarsEvents_EventProvider))]
+    public interface _CommandBarsEvents_Event
+    {
+        void add_OnUpdate(_CommandBarsEvents_OnUpdateEventHandler handler);
+        void remove_OnUpdate(_CommandBarsEvents_OnUpdateEventHandler handler);
+    }
 
     [ComImport, Guid("000C033B-0000-0000-C000-000000000046"), DefaultMember("Title"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _CustomTaskPane
@@ -42,7 +83,7 @@ namespace Office
     public interface _CustomXMLPart : _IMsoDispObj
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x601d0008)]
-        void AddNode([In, MarshalAs(UnmanagedType.Interface)] CustomXMLNode Parent, [In, MarshalAs(UnmanagedType.BStr), Optional, DefaultParameterValue("")] string Name, [In, MarshalAs(UnmanagedType.BStr), DefaultParameterValue(""), Optional] string NamespaceURI, [In, MarshalAs(UnmanagedType.Interface), Optional] CustomXMLNode NextSibling, [In] MsoCustomXMLNodeType NodeType = MsoCustomXMLNodeType.msoCustomXMLNodeElement, [In, MarshalAs(UnmanagedType.BStr), Optional, DefaultParameterValue("")] string NodeValue);
+        void AddNode([In, MarshalAs(UnmanagedType.Interface)] CustomXMLNode Parent, [In, MarshalAs(UnmanagedType.BStr), Optional, DefaultParameterValue("")] string Name, [In, MarshalAs(UnmanagedType.BStr), DefaultParameterValue(""), Optional] string NamespaceURI, [In, MarshalAs(UnmanagedType.Interface), Optional] CustomXMLNode NextSibling, [In] MsoCustomXMLNodeType NodeType = MsoCustomXMLNodeType.msoCustomXMLNodeElement, [In, MarshalAs(UnmanagedType.BStr)] string NodeValue = "");
         [DispId(0x601d0009), MethodImpl(MethodImplOptions.InternalCall)]
         void Delete();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x601d000a)]
@@ -74,6 +115,17 @@ namespace Office
 
     [ComVisible(false)]
     public delegate void _CustomXMLPartEvents_NodeAfterReplaceEventHandler([In, MarshalAs(UnmanagedType.Interface)] CustomXMLNode OldNode, [In, MarshalAs(UnmanagedType.Interface)] CustomXMLNode NewNode, [In] bool InUndoRedo);
+
+    [ComEventInterface(typeof(_CustomXMLPartEvents), typeof(_CustomXMLPartEvents_EventProvider))]
+    public interface _CustomXMLPartEvents_Event
+    {
+        void add_NodeAfterInsert(_CustomXMLPartEvents_NodeAfterInsertEventHandler handler);
+        void remove_NodeAfterInsert(_CustomXMLPartEvents_NodeAfterInsertEventHandler handler);
+        void add_NodeAfterDelete(_CustomXMLPartEvents_NodeAfterDeleteEventHandler handler);
+        void remove_NodeAfterDelete(_CustomXMLPartEvents_NodeAfterDeleteEventHandler handler);
+        void add_NodeAfterReplace(_CustomXMLPartEvents_NodeAfterReplaceEventHandler handler);
+        void remove_NodeAfterReplace(_CustomXMLPartEvents_NodeAfterReplaceEventHandler handler);
+    }
 
     [ComImport, Guid("000CDB09-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _CustomXMLParts : _IMsoDispObj, IEnumerable
@@ -121,5 +173,74 @@ namespace Office
         bool Validate();
         [DispId(-4), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
+    }
+
+    public interface _IMsoDispObj
+    {
+    }
+
+    public interface CommandBarButton
+    {
+    }
+
+    public interface CommandBarComboBox
+    {
+    }
+
+    public interface CommandBarControl
+    {
+    }
+
+    public interface CommandBarControls
+    {
+    }
+
+    [ComImport, Guid("000C033B-0000-0000-C000-000000000046")]
+    public interface CustomTaskPane : _CustomTaskPane
+    {
+    }
+
+    public interface CustomXMLNode
+    {
+    }
+
+    public interface CustomXMLNodes
+    {
+    }
+
+    [ComImport, Guid("000CDB05-0000-0000-C000-000000000046")]
+    public interface CustomXMLPart : _CustomXMLPart
+    {
+    }
+
+    [ComImport, Guid("000CDB09-0000-0000-C000-000000000046")]
+    public interface CustomXMLParts : _CustomXMLParts
+    {
+    }
+
+    public interface CustomXMLSchema
+    {
+    }
+
+    [ComImport, Guid("000CDB02-0000-0000-C000-000000000046")]
+    public interface CustomXMLSchemaCollection : _CustomXMLSchemaCollection
+    {
+    }
+
+    public enum MsoBarPosition
+    {
+    }
+
+    public enum MsoBarProtection
+    {
+    }
+
+    public enum MsoBarType
+    {
+    }
+
+    public enum MsoCustomXMLNodeType
+    {
+        msoCustomXMLNodeElement = 1
     }
 }

@@ -257,6 +257,57 @@ namespace Office
         }
     }
 
+    #region _CustomXMLPartEvents_SinkHelper.
+
+    /// <summary>
+    /// The provider sets one of the three node delegates on each sink. Each event method forwards
+    /// only when its own delegate is set.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _CustomXMLPartEvents_SinkHelper : _CustomXMLPartEvents
+    {
+
+        public int m_dwCookie;
+
+        public _CustomXMLPartEvents_NodeAfterInsertEventHandler m_NodeAfterInsertDelegate;
+
+        public _CustomXMLPartEvents_NodeAfterDeleteEventHandler m_NodeAfterDeleteDelegate;
+
+        public _CustomXMLPartEvents_NodeAfterReplaceEventHandler m_NodeAfterReplaceDelegate;
+
+        public void NodeAfterInsert(CustomXMLNode NewNode, bool InUndoRedo)
+        {
+            if ((m_NodeAfterInsertDelegate != null))
+                m_NodeAfterInsertDelegate(NewNode, InUndoRedo);
+            return;
+        }
+
+        public void NodeAfterDelete(CustomXMLNode OldNode, CustomXMLNode OldParentNode, CustomXMLNode OldNextSibling, bool InUndoRedo)
+        {
+            if ((m_NodeAfterDeleteDelegate != null))
+                m_NodeAfterDeleteDelegate(OldNode, OldParentNode, OldNextSibling, InUndoRedo);
+            return;
+        }
+
+        public void NodeAfterReplace(CustomXMLNode OldNode, CustomXMLNode NewNode, bool InUndoRedo)
+        {
+            if ((m_NodeAfterReplaceDelegate != null))
+                m_NodeAfterReplaceDelegate(OldNode, NewNode, InUndoRedo);
+            return;
+        }
+
+        internal _CustomXMLPartEvents_SinkHelper()
+        {
+            this.m_dwCookie += 0;
+            this.m_NodeAfterInsertDelegate = null;
+            this.m_NodeAfterDeleteDelegate = null;
+            this.m_NodeAfterReplaceDelegate = null;
+        }
+    }
+
+    #endregion
+
     internal sealed partial class _CustomXMLPartEvents_EventProvider : _CustomXMLPartEvents_Event, IDisposable
     {
         private WeakReference m_wkConnectionPointContainer;
@@ -593,6 +644,98 @@ namespace Office
         {
             this.Finalize();
             GC.SuppressFinalize(this);
+        }
+    }
+
+    internal sealed partial class _CommandBarComboBoxEvents_EventProvider
+    {
+        /// <summary>
+        /// Called by Dispose. Unadvises every sink still in the list and releases the connection
+        /// point; a later add goes through Init again.
+        /// </summary>
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
+                    {
+                        _CommandBarComboBoxEvents_SinkHelper sinkHelper = (_CommandBarComboBoxEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
+    }
+
+    internal sealed partial class _CommandBarButtonEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
+                    {
+                        _CommandBarButtonEvents_SinkHelper sinkHelper = (_CommandBarButtonEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
+    }
+
+    internal sealed partial class _CustomXMLPartEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
+                    {
+                        _CustomXMLPartEvents_SinkHelper sinkHelper = (_CustomXMLPartEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
+    }
+
+    internal sealed partial class _CommandBarsEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
+                    {
+                        _CommandBarsEvents_SinkHelper sinkHelper = (_CommandBarsEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 namespace Office
 {
     using System;
+    using Accessibility;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
