@@ -160,6 +160,17 @@ namespace Office
     [ComVisible(false)]
     public delegate void _CustomXMLPartsEvents_PartBeforeDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] CustomXMLPart OldPart);
 
+    [ComEventInterface(typeof(_CustomXMLPartsEvents), typeof(_CustomXMLPartsEvents_EventProvider))]
+    public interface _CustomXMLPartsEvents_Event
+    {
+        void add_PartAfterAdd(_CustomXMLPartsEvents_PartAfterAddEventHandler handler);
+        void remove_PartAfterAdd(_CustomXMLPartsEvents_PartAfterAddEventHandler handler);
+        void add_PartBeforeDelete(_CustomXMLPartsEvents_PartBeforeDeleteEventHandler handler);
+        void remove_PartBeforeDelete(_CustomXMLPartsEvents_PartBeforeDeleteEventHandler handler);
+        void add_PartAfterLoad(_CustomXMLPartsEvents_PartAfterLoadEventHandler handler);
+        void remove_PartAfterLoad(_CustomXMLPartsEvents_PartAfterLoadEventHandler handler);
+    }
+
     [ComImport, Guid("000CDB02-0000-0000-C000-000000000046"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _CustomXMLSchemaCollection : _IMsoDispObj, IEnumerable
     {

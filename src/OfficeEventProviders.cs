@@ -537,6 +537,184 @@ namespace Office
 
     #endregion
 
+    internal sealed partial class _CustomXMLPartsEvents_EventProvider : _CustomXMLPartsEvents_Event, IDisposable
+    {
+        private WeakReference m_wkConnectionPointContainer;
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        private IConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// One connection point and one sink list serve all three part events.
+        /// </summary>
+        private void Init()
+        {
+            IConnectionPoint tmp = null;
+            Guid _uuid = new Guid(new byte[] { 0x0b, 0xdb, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
+            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out tmp);
+            this.m_ConnectionPoint = (IConnectionPoint)tmp;
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        public void add_PartAfterAdd(_CustomXMLPartsEvents_PartAfterAddEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+
+                _CustomXMLPartsEvents_SinkHelper tmp = new _CustomXMLPartsEvents_SinkHelper();
+                int dwCookie = 0;
+                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
+                tmp.m_dwCookie = dwCookie;
+                // Only this event's delegate is set on the new sink; the other two stay null.
+                tmp.m_PartAfterAddDelegate = handler;
+                this.m_aEventSinkHelpers.Add(tmp);
+            }
+        }
+
+        public void remove_PartAfterAdd(_CustomXMLPartsEvents_PartAfterAddEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers != null)
+                {
+                    // Counts sinks of all three part events, so the connection point is released
+                    // only when the last sink of any kind is removed.
+                    int cookie = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < cookie; i += 1)
+                    {
+                        _CustomXMLPartsEvents_SinkHelper sinkHelper = (_CustomXMLPartsEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        // Sinks added for the other part events have a null field here and are
+                        // skipped.
+                        if ((sinkHelper.m_PartAfterAddDelegate != null) &&
+                            (sinkHelper.m_PartAfterAddDelegate.Equals(handler)))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            int tmp = sinkHelper.m_dwCookie;
+                            this.m_ConnectionPoint.Unadvise(tmp);
+                            if (cookie <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+        }
+
+        public void add_PartBeforeDelete(_CustomXMLPartsEvents_PartBeforeDeleteEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+
+                _CustomXMLPartsEvents_SinkHelper tmp = new _CustomXMLPartsEvents_SinkHelper();
+                int dwCookie = 0;
+                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
+                tmp.m_dwCookie = dwCookie;
+                tmp.m_PartBeforeDeleteDelegate = handler;
+                this.m_aEventSinkHelpers.Add(tmp);
+            }
+        }
+
+        public void remove_PartBeforeDelete(_CustomXMLPartsEvents_PartBeforeDeleteEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers != null)
+                {
+                    // Counts sinks of all three part events, as in remove_PartAfterAdd.
+                    int cookie = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < cookie; i += 1)
+                    {
+                        _CustomXMLPartsEvents_SinkHelper sinkHelper = (_CustomXMLPartsEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        if ((sinkHelper.m_PartBeforeDeleteDelegate != null) &&
+                            (sinkHelper.m_PartBeforeDeleteDelegate.Equals(handler)))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            int tmp = sinkHelper.m_dwCookie;
+                            this.m_ConnectionPoint.Unadvise(tmp);
+                            if (cookie <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+        }
+
+        public void add_PartAfterLoad(_CustomXMLPartsEvents_PartAfterLoadEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+
+                _CustomXMLPartsEvents_SinkHelper tmp = new _CustomXMLPartsEvents_SinkHelper();
+                int dwCookie = 0;
+                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
+                tmp.m_dwCookie = dwCookie;
+                tmp.m_PartAfterLoadDelegate = handler;
+                this.m_aEventSinkHelpers.Add(tmp);
+            }
+        }
+
+        public void remove_PartAfterLoad(_CustomXMLPartsEvents_PartAfterLoadEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers != null)
+                {
+                    // Counts sinks of all three part events, as in remove_PartAfterAdd.
+                    int cookie = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < cookie; i += 1)
+                    {
+                        _CustomXMLPartsEvents_SinkHelper sinkHelper = (_CustomXMLPartsEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        if ((sinkHelper.m_PartAfterLoadDelegate != null) &&
+                            (sinkHelper.m_PartAfterLoadDelegate.Equals(handler)))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            int tmp = sinkHelper.m_dwCookie;
+                            this.m_ConnectionPoint.Unadvise(tmp);
+                            if (cookie <= 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+        }
+
+        public _CustomXMLPartsEvents_EventProvider(Object ContainerObject)
+        {
+            this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)ContainerObject, trackResurrection: false);
+        }
+
+        public void Dispose()
+        {
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+    }
+
     #region _CommandBarsEvents_SinkHelper.
 
     [TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -707,6 +885,28 @@ namespace Office
                     for (int i = 0; i < count; i += 1)
                     {
                         _CustomXMLPartEvents_SinkHelper sinkHelper = (_CustomXMLPartEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
+    }
+
+    internal sealed partial class _CustomXMLPartsEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
+                    {
+                        _CustomXMLPartsEvents_SinkHelper sinkHelper = (_CustomXMLPartsEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
                     Marshal.ReleaseComObject(m_ConnectionPoint);

@@ -13,7 +13,7 @@ namespace Office.Stubs
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    public sealed class SuiteObject : IConnectionPointContainer, CommandBarButton, CommandBarComboBox, CustomXMLNode
+    public sealed class SuiteObject : IConnectionPointContainer, CommandBarButton, CommandBarComboBox, CustomXMLNode, CustomXMLPart
     {
         private readonly Dictionary<Guid, ConnectionPoint> m_points = new Dictionary<Guid, ConnectionPoint>();
         private readonly Dictionary<Type, object> m_providers = new Dictionary<Type, object>();
@@ -30,6 +30,37 @@ namespace Office.Stubs
         }
 
         public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
+        {
+            throw new NotImplementedException();
+        }
+
+        // The part's own members are the suite's; this project calls none of them.
+        void _CustomXMLPart.AddNode(CustomXMLNode Parent, string Name, string NamespaceURI, CustomXMLNode NextSibling, MsoCustomXMLNodeType NodeType, string NodeValue)
+        {
+            throw new NotImplementedException();
+        }
+
+        void _CustomXMLPart.Delete()
+        {
+            throw new NotImplementedException();
+        }
+
+        bool _CustomXMLPart.Load(string FilePath)
+        {
+            throw new NotImplementedException();
+        }
+
+        bool _CustomXMLPart.LoadXML(string XML)
+        {
+            throw new NotImplementedException();
+        }
+
+        CustomXMLNodes _CustomXMLPart.SelectNodes(string XPath)
+        {
+            throw new NotImplementedException();
+        }
+
+        CustomXMLNode _CustomXMLPart.SelectSingleNode(string XPath)
         {
             throw new NotImplementedException();
         }

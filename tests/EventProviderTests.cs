@@ -57,6 +57,31 @@ namespace Office.Tests
         }
 
         [Fact]
+        public void EachPartEventReachesOnlyItsOwnHandlerAndTheLastRemoveReleases()
+        {
+            SuiteObject parts = new SuiteObject(), part = new SuiteObject();
+            _CustomXMLPartsEvents_Event events = parts.Events<_CustomXMLPartsEvents_Event>();
+            List<string> calls = new List<string>();
+            _CustomXMLPartsEvents_PartAfterAddEventHandler added = NewPart => calls.Add("add " + (NewPart == part));
+            _CustomXMLPartsEvents_PartBeforeDeleteEventHandler deleting = OldPart => calls.Add("delete " + (OldPart == part));
+            _CustomXMLPartsEvents_PartAfterLoadEventHandler loaded = Part => calls.Add("load " + (Part == part));
+            events.add_PartAfterAdd(added);
+            events.add_PartBeforeDelete(deleting);
+            events.add_PartAfterLoad(loaded);
+
+            parts.Raise<_CustomXMLPartsEvents>(sink => sink.PartAfterAdd(part));
+            parts.Raise<_CustomXMLPartsEvents>(sink => sink.PartBeforeDelete(part));
+            parts.Raise<_CustomXMLPartsEvents>(sink => sink.PartAfterLoad(part));
+            Assert.Equal(new[] { "add True", "delete True", "load True" }, calls);
+
+            events.remove_PartAfterAdd(added);
+            events.remove_PartBeforeDelete(deleting);
+            Assert.True(parts.PointReferenced<_CustomXMLPartsEvents>());
+            events.remove_PartAfterLoad(loaded);
+            Assert.False(parts.PointReferenced<_CustomXMLPartsEvents>());
+        }
+
+        [Fact]
         public void CommandBarsOnUpdateReachesTheHandler()
         {
             SuiteObject bars = new SuiteObject();
