@@ -102,8 +102,8 @@ namespace Office
                 if (m_aEventSinkHelpers != null)
                 {
                     // Count before removal; a value of 1 means this sink is the last one.
-                    int cookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < cookie; i += 1)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
                     {
                         _CommandBarComboBoxEvents_SinkHelper sinkHelper = (_CommandBarComboBoxEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if ((sinkHelper.m_ChangeDelegate != null) &&
@@ -116,7 +116,7 @@ namespace Office
                             this.m_ConnectionPoint.Unadvise(tmp);
                             // The last sink is gone. Release the connection point and drop the
                             // list, so the next add goes through Init again.
-                            if (cookie <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -222,8 +222,8 @@ namespace Office
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int cookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < cookie; i += 1)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
                     {
                         _CommandBarButtonEvents_SinkHelper sinkHelper = (_CommandBarButtonEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if ((sinkHelper.m_ClickDelegate != null) &&
@@ -232,7 +232,7 @@ namespace Office
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             int tmp = sinkHelper.m_dwCookie;
                             this.m_ConnectionPoint.Unadvise(tmp);
-                            if (cookie <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -353,8 +353,8 @@ namespace Office
                 {
                     // Counts sinks of all three node events, so the connection point is released
                     // only when the last sink of any kind is removed.
-                    int cookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < cookie; i += 1)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
                     {
                         _CustomXMLPartEvents_SinkHelper sinkHelper = (_CustomXMLPartEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         // Sinks added for the other node events have a null field here and are
@@ -365,7 +365,7 @@ namespace Office
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             int tmp = sinkHelper.m_dwCookie;
                             this.m_ConnectionPoint.Unadvise(tmp);
-                            if (cookie <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -403,8 +403,8 @@ namespace Office
                 if (m_aEventSinkHelpers != null)
                 {
                     // Counts sinks of all three node events, as in remove_NodeAfterInsert.
-                    int cookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < cookie; i += 1)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
                     {
                         _CustomXMLPartEvents_SinkHelper sinkHelper = (_CustomXMLPartEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if ((sinkHelper.m_NodeAfterDeleteDelegate != null) &&
@@ -413,7 +413,7 @@ namespace Office
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             int tmp = sinkHelper.m_dwCookie;
                             this.m_ConnectionPoint.Unadvise(tmp);
-                            if (cookie <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -451,8 +451,8 @@ namespace Office
                 if (m_aEventSinkHelpers != null)
                 {
                     // Counts sinks of all three node events, as in remove_NodeAfterInsert.
-                    int cookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < cookie; i += 1)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
                     {
                         _CustomXMLPartEvents_SinkHelper sinkHelper = (_CustomXMLPartEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if ((sinkHelper.m_NodeAfterReplaceDelegate != null) &&
@@ -461,7 +461,7 @@ namespace Office
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             int tmp = sinkHelper.m_dwCookie;
                             this.m_ConnectionPoint.Unadvise(tmp);
-                            if (cookie <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -582,8 +582,8 @@ namespace Office
                 {
                     // Counts sinks of all three part events, so the connection point is released
                     // only when the last sink of any kind is removed.
-                    int cookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < cookie; i += 1)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
                     {
                         _CustomXMLPartsEvents_SinkHelper sinkHelper = (_CustomXMLPartsEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         // Sinks added for the other part events have a null field here and are
@@ -594,7 +594,7 @@ namespace Office
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             int tmp = sinkHelper.m_dwCookie;
                             this.m_ConnectionPoint.Unadvise(tmp);
-                            if (cookie <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -632,8 +632,8 @@ namespace Office
                 if (m_aEventSinkHelpers != null)
                 {
                     // Counts sinks of all three part events, as in remove_PartAfterAdd.
-                    int cookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < cookie; i += 1)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
                     {
                         _CustomXMLPartsEvents_SinkHelper sinkHelper = (_CustomXMLPartsEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if ((sinkHelper.m_PartBeforeDeleteDelegate != null) &&
@@ -642,7 +642,7 @@ namespace Office
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             int tmp = sinkHelper.m_dwCookie;
                             this.m_ConnectionPoint.Unadvise(tmp);
-                            if (cookie <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -680,8 +680,8 @@ namespace Office
                 if (m_aEventSinkHelpers != null)
                 {
                     // Counts sinks of all three part events, as in remove_PartAfterAdd.
-                    int cookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < cookie; i += 1)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
                     {
                         _CustomXMLPartsEvents_SinkHelper sinkHelper = (_CustomXMLPartsEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if ((sinkHelper.m_PartAfterLoadDelegate != null) &&
@@ -690,7 +690,7 @@ namespace Office
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             int tmp = sinkHelper.m_dwCookie;
                             this.m_ConnectionPoint.Unadvise(tmp);
-                            if (cookie <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -788,8 +788,8 @@ namespace Office
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int cookie = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < cookie; i += 1)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i += 1)
                     {
                         _CommandBarsEvents_SinkHelper sinkHelper = (_CommandBarsEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if ((sinkHelper.m_OnUpdateDelegate != null) &&
@@ -800,7 +800,7 @@ namespace Office
                             this.m_ConnectionPoint.Unadvise(tmp);
                             // Last sink removed. Release the connection point so the next add goes
                             // through Init again.
-                            if (cookie <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
