@@ -112,8 +112,7 @@ namespace Office
                             // Taken out of the list before Unadvise, so the sink leaves the list
                             // even if Unadvise throws.
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            int tmp = sinkHelper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(tmp);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // The last sink is gone. Release the connection point and drop the
                             // list, so the next add goes through Init again.
                             if (count <= 1)
@@ -230,8 +229,7 @@ namespace Office
                             (sinkHelper.m_ClickDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            int tmp = sinkHelper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(tmp);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -363,8 +361,7 @@ namespace Office
                             (sinkHelper.m_NodeAfterInsertDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            int tmp = sinkHelper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(tmp);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -411,8 +408,7 @@ namespace Office
                             (sinkHelper.m_NodeAfterDeleteDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            int tmp = sinkHelper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(tmp);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -459,8 +455,7 @@ namespace Office
                             (sinkHelper.m_NodeAfterReplaceDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            int tmp = sinkHelper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(tmp);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -592,8 +587,7 @@ namespace Office
                             (sinkHelper.m_PartAfterAddDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            int tmp = sinkHelper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(tmp);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -640,8 +634,7 @@ namespace Office
                             (sinkHelper.m_PartBeforeDeleteDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            int tmp = sinkHelper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(tmp);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -688,8 +681,7 @@ namespace Office
                             (sinkHelper.m_PartAfterLoadDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            int tmp = sinkHelper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(tmp);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -796,8 +788,7 @@ namespace Office
                             (sinkHelper.m_OnUpdateDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            int tmp = sinkHelper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(tmp);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // Last sink removed. Release the connection point so the next add goes
                             // through Init again.
                             if (count <= 1)
