@@ -79,15 +79,15 @@ namespace Office
                     this.Init();
                 }
 
-                _CommandBarComboBoxEvents_SinkHelper tmp = new _CommandBarComboBoxEvents_SinkHelper();
+                _CommandBarComboBoxEvents_SinkHelper sinkHelper = new _CommandBarComboBoxEvents_SinkHelper();
                 int dwCookie = 0;
                 // Advise comes before the list insert, so if it throws the list is left unchanged.
-                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
-                tmp.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
                 // Set after Advise; an event fired in between finds a null delegate and is
                 // skipped.
-                tmp.m_ChangeDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                sinkHelper.m_ChangeDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -203,12 +203,12 @@ namespace Office
                     this.Init();
                 }
 
-                _CommandBarButtonEvents_SinkHelper tmp = new _CommandBarButtonEvents_SinkHelper();
+                _CommandBarButtonEvents_SinkHelper sinkHelper = new _CommandBarButtonEvents_SinkHelper();
                 int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
-                tmp.m_dwCookie = dwCookie;
-                tmp.m_ClickDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_ClickDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -333,13 +333,13 @@ namespace Office
                     this.Init();
                 }
 
-                _CustomXMLPartEvents_SinkHelper tmp = new _CustomXMLPartEvents_SinkHelper();
+                _CustomXMLPartEvents_SinkHelper sinkHelper = new _CustomXMLPartEvents_SinkHelper();
                 int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
-                tmp.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
                 // Only this event's delegate is set on the new sink; the other two stay null.
-                tmp.m_NodeAfterInsertDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                sinkHelper.m_NodeAfterInsertDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -384,12 +384,12 @@ namespace Office
                     this.Init();
                 }
 
-                _CustomXMLPartEvents_SinkHelper tmp = new _CustomXMLPartEvents_SinkHelper();
+                _CustomXMLPartEvents_SinkHelper sinkHelper = new _CustomXMLPartEvents_SinkHelper();
                 int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
-                tmp.m_dwCookie = dwCookie;
-                tmp.m_NodeAfterDeleteDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_NodeAfterDeleteDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -431,12 +431,12 @@ namespace Office
                     this.Init();
                 }
 
-                _CustomXMLPartEvents_SinkHelper tmp = new _CustomXMLPartEvents_SinkHelper();
+                _CustomXMLPartEvents_SinkHelper sinkHelper = new _CustomXMLPartEvents_SinkHelper();
                 int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
-                tmp.m_dwCookie = dwCookie;
-                tmp.m_NodeAfterReplaceDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_NodeAfterReplaceDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -559,13 +559,13 @@ namespace Office
                     this.Init();
                 }
 
-                _CustomXMLPartsEvents_SinkHelper tmp = new _CustomXMLPartsEvents_SinkHelper();
+                _CustomXMLPartsEvents_SinkHelper sinkHelper = new _CustomXMLPartsEvents_SinkHelper();
                 int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
-                tmp.m_dwCookie = dwCookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
                 // Only this event's delegate is set on the new sink; the other two stay null.
-                tmp.m_PartAfterAddDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                sinkHelper.m_PartAfterAddDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -610,12 +610,12 @@ namespace Office
                     this.Init();
                 }
 
-                _CustomXMLPartsEvents_SinkHelper tmp = new _CustomXMLPartsEvents_SinkHelper();
+                _CustomXMLPartsEvents_SinkHelper sinkHelper = new _CustomXMLPartsEvents_SinkHelper();
                 int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
-                tmp.m_dwCookie = dwCookie;
-                tmp.m_PartBeforeDeleteDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_PartBeforeDeleteDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -657,12 +657,12 @@ namespace Office
                     this.Init();
                 }
 
-                _CustomXMLPartsEvents_SinkHelper tmp = new _CustomXMLPartsEvents_SinkHelper();
+                _CustomXMLPartsEvents_SinkHelper sinkHelper = new _CustomXMLPartsEvents_SinkHelper();
                 int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
-                tmp.m_dwCookie = dwCookie;
-                tmp.m_PartAfterLoadDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_PartAfterLoadDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -765,12 +765,12 @@ namespace Office
                     this.Init();
                 }
 
-                _CommandBarsEvents_SinkHelper tmp = new _CommandBarsEvents_SinkHelper();
+                _CommandBarsEvents_SinkHelper sinkHelper = new _CommandBarsEvents_SinkHelper();
                 int dwCookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out dwCookie);
-                tmp.m_dwCookie = dwCookie;
-                tmp.m_OnUpdateDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_OnUpdateDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
