@@ -57,10 +57,8 @@ namespace Office
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
             Guid _uuid = new Guid(new byte[] { 0x54, 0x03, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
-            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint)tmp;
+            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -183,10 +181,8 @@ namespace Office
 
         private void Init()
         {
-            IConnectionPoint tmp = null;
             Guid _uuid = new Guid(new byte[] { 0x51, 0x03, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
-            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint)tmp;
+            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -317,10 +313,8 @@ namespace Office
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
             Guid _uuid = new Guid(new byte[] { 0x07, 0xdb, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
-            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint)tmp;
+            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -543,10 +537,8 @@ namespace Office
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
             Guid _uuid = new Guid(new byte[] { 0x0b, 0xdb, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
-            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint)tmp;
+            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -746,10 +738,8 @@ namespace Office
 
         private void Init()
         {
-            IConnectionPoint tmp = null;
             Guid _uuid = new Guid(new byte[] { 0x52, 0x03, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
-            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint)tmp;
+            ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
