@@ -52,12 +52,12 @@ namespace Office
 
         /// <summary>
         /// Runs on the first add, and again after the last handler was removed and the connection
-        /// released. Looks up the connection point for the source interface identified by the GUID
-        /// below and starts an empty sink list.
+        /// released. Looks up the connection point for the source interface by its GUID and starts
+        /// an empty sink list.
         /// </summary>
         private void Init()
         {
-            Guid _uuid = new Guid(new byte[] { 0x54, 0x03, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
+            Guid _uuid = typeof(_CommandBarComboBoxEvents).GUID;
             ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -181,7 +181,7 @@ namespace Office
 
         private void Init()
         {
-            Guid _uuid = new Guid(new byte[] { 0x51, 0x03, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
+            Guid _uuid = typeof(_CommandBarButtonEvents).GUID;
             ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -313,7 +313,7 @@ namespace Office
         /// </summary>
         private void Init()
         {
-            Guid _uuid = new Guid(new byte[] { 0x07, 0xdb, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
+            Guid _uuid = typeof(_CustomXMLPartEvents).GUID;
             ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -537,7 +537,7 @@ namespace Office
         /// </summary>
         private void Init()
         {
-            Guid _uuid = new Guid(new byte[] { 0x0b, 0xdb, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
+            Guid _uuid = typeof(_CustomXMLPartsEvents).GUID;
             ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -738,7 +738,7 @@ namespace Office
 
         private void Init()
         {
-            Guid _uuid = new Guid(new byte[] { 0x52, 0x03, 0x0c, 0x00, 0x00, 0x00, 0x00, 0x00, 0xc0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
+            Guid _uuid = typeof(_CommandBarsEvents).GUID;
             ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
