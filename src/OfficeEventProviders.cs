@@ -34,7 +34,7 @@ namespace Office
 
         internal _CommandBarComboBoxEvents_SinkHelper()
         {
-            this.m_dwCookie += 0;
+            this.m_dwCookie = 0;
             this.m_ChangeDelegate = null;
         }
     }
@@ -166,7 +166,7 @@ namespace Office
 
         internal _CommandBarButtonEvents_SinkHelper()
         {
-            this.m_dwCookie += 0;
+            this.m_dwCookie = 0;
             this.m_ClickDelegate = null;
         }
     }
@@ -293,7 +293,7 @@ namespace Office
 
         internal _CustomXMLPartEvents_SinkHelper()
         {
-            this.m_dwCookie += 0;
+            this.m_dwCookie = 0;
             this.m_NodeAfterInsertDelegate = null;
             this.m_NodeAfterDeleteDelegate = null;
             this.m_NodeAfterReplaceDelegate = null;
@@ -517,7 +517,7 @@ namespace Office
 
         internal _CustomXMLPartsEvents_SinkHelper()
         {
-            this.m_dwCookie += 0;
+            this.m_dwCookie = 0;
             this.m_PartAfterAddDelegate = null;
             this.m_PartBeforeDeleteDelegate = null;
             this.m_PartAfterLoadDelegate = null;
@@ -723,7 +723,7 @@ namespace Office
 
         internal _CommandBarsEvents_SinkHelper()
         {
-            this.m_dwCookie += 0;
+            this.m_dwCookie = 0;
             this.m_OnUpdateDelegate = null;
         }
     }
