@@ -508,10 +508,10 @@ namespace Office
             return;
         }
 
-        public void PartAfterLoad(CustomXMLPart previouslyLoadedPart)
+        public void PartAfterLoad(CustomXMLPart Part)
         {
             if ((m_PartAfterLoadDelegate != null))
-                m_PartAfterLoadDelegate(previouslyLoadedPart);
+                m_PartAfterLoadDelegate(Part);
             return;
         }
 
